@@ -1,0 +1,28 @@
+using System.Runtime.CompilerServices;
+using System.Reflection.Emit;
+using System.Resources;
+using System.Configuration;
+using System.Runtime.Remoting.Messaging;
+
+namespace ASMLauncher.Properties {
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
+    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {
+        public Settings() {
+        }
+
+        /// <summary>
+        /// One shared instance, built once at type initialization and wrapped by Synchronized so
+        /// that several threads can use it.
+        /// </summary>
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+    }
+}
