@@ -87,12 +87,11 @@ namespace ASMLauncher.Tests
         [Fact]
         public void MainOpensTheMainWindowWithItsIcon()
         {
-            mainForm main = null;
             Icon icon = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                main = Application.OpenForms.OfType<mainForm>().FirstOrDefault();
+                mainForm main = Application.OpenForms.OfType<mainForm>().FirstOrDefault();
                 if (main == null)
                     return;
                 timer.Stop();
