@@ -27,7 +27,7 @@ namespace ASMLauncher
             if (ASMOpenFileDialog.FileName != "")
             {
                 // Overwrites any file of the same name already in the games folder.
-                File.Copy(ASMOpenFileDialog.FileName, Environment.CurrentDirectory + "\\games\\" + Path.GetFileNameWithoutExtension(ASMOpenFileDialog.FileName + ".asm"), true);
+                File.Copy(ASMOpenFileDialog.FileName, Environment.CurrentDirectory + "\\games\\" + Path.GetFileNameWithoutExtension(ASMOpenFileDialog.FileName) + ".asm", true);
                 MessageBox.Show("Файл успешно добавлен :)");
             }
         }

@@ -48,6 +48,7 @@ namespace ASMLauncher
             importForm imp = new importForm();
             // Modal, so the main form stays blocked until the import form closes.
             imp.ShowDialog();
+            imp.Dispose();
         }
 
         private void buttonExit_Click(object sender, EventArgs e)
