@@ -12,7 +12,7 @@ namespace ASMLauncher
         private Button buttonNotepad;
         private Button buttonHelp;
         private Button buttonExit;
-        private Button button1;
+        private Button buttonImportForm;
         private Label label1;
         private Label label2;
         private Label label3;
@@ -22,7 +22,7 @@ namespace ASMLauncher
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void mainForm_Load(object sender, EventArgs e)
         {
 
         }
@@ -43,7 +43,7 @@ namespace ASMLauncher
             MessageBox.Show("На запуск необходиммо:\nперейти в директорию установки --> игра --> OK");
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonImportForm_Click(object sender, EventArgs e)
         {
             importForm imp = new importForm();
             // Modal, so the main form stays blocked until the import form closes.
@@ -74,7 +74,7 @@ namespace ASMLauncher
             this.buttonNotepad = new Button();
             this.buttonHelp = new Button();
             this.buttonExit = new Button();
-            this.button1 = new Button();
+            this.buttonImportForm = new Button();
             this.label1 = new Label();
             this.label2 = new Label();
             this.label3 = new Label();
@@ -124,16 +124,16 @@ namespace ASMLauncher
             this.buttonExit.UseVisualStyleBackColor = true;
             this.buttonExit.Click += new EventHandler(this.buttonExit_Click);
             // 
-            // button1
+            // buttonImportForm
             // 
-            this.button1.Cursor = Cursors.Hand;
-            this.button1.Location = new Point(38, 133);
-            this.button1.Name = "[button1.Name]";
-            this.button1.Size = new Size(210, 61);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "[import form title]";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.buttonImportForm.Cursor = Cursors.Hand;
+            this.buttonImportForm.Location = new Point(38, 133);
+            this.buttonImportForm.Name = "[button1.Name]";
+            this.buttonImportForm.Size = new Size(210, 61);
+            this.buttonImportForm.TabIndex = 4;
+            this.buttonImportForm.Text = "[import form title]";
+            this.buttonImportForm.UseVisualStyleBackColor = true;
+            this.buttonImportForm.Click += new EventHandler(this.buttonImportForm_Click);
             // 
             // label1
             // 
@@ -170,7 +170,7 @@ namespace ASMLauncher
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.buttonImportForm);
             this.Controls.Add(this.buttonExit);
             this.Controls.Add(this.buttonHelp);
             this.Controls.Add(this.buttonNotepad);
@@ -180,7 +180,7 @@ namespace ASMLauncher
             this.Name = "[mainForm.Name]";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "[mainForm.Text]";
-            this.Load += new EventHandler(this.Form1_Load);
+            this.Load += new EventHandler(this.mainForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

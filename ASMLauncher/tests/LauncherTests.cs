@@ -142,13 +142,13 @@ namespace ASMLauncher.Tests
         }
 
         [Fact]
-        public void Button1OpensTheImportWindowModal()
+        public void ImportFormButtonOpensTheImportWindowModal()
         {
             Form import = null;
             using (var main = new mainForm())
             {
                 main.Show();
-                Click(main, "button1", f => { import = f; f.Close(); });
+                Click(main, "buttonImportForm", f => { import = f; f.Close(); });
             }
             Assert.IsType<importForm>(import);
             AssertIconFromResources(typeof(importForm), import.Icon);
