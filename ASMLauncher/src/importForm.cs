@@ -36,11 +36,11 @@ namespace ASMLauncher
         {
             // Only top-level files are listed, so subfolders are left alone. This throws if there
             // is no games folder under the current directory.
-            string[] GamesNames = Directory.GetFiles(Environment.CurrentDirectory + "\\games\\");
-            foreach (string games in GamesNames)
+            string[] filePaths = Directory.GetFiles(Environment.CurrentDirectory + "\\games\\");
+            foreach (string filePath in filePaths)
             {
-                if (IsRubbish(games))
-                    File.Delete(games);
+                if (IsRubbish(filePath))
+                    File.Delete(filePath);
             }
             // Shown even when nothing was deleted.
             MessageBox.Show("Из директории файлов очищены");
