@@ -1,9 +1,3 @@
-using System.Runtime.CompilerServices;
-using System.Reflection.Emit;
-using System.Resources;
-using System.Configuration;
-using System.Runtime.Remoting.Messaging;
-
 namespace ASMLauncher.Properties {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
